@@ -27,9 +27,9 @@ namespace IXVANOR.GL.Domain.Data
         /// <returns>Returns a string hash</returns>
         public string CreateHash(string phrase, string salt)
         {
-            var phraseSpaceless = phrase.PadRight(phrase.Length + (4 - phrase.Length % 4), '+'); // pad the phrase to 4 char grid
+            var paddedPhrase = phrase.PadRight(phrase.Length + (4 - phrase.Length % 4), '+'); // pad the phrase to 4 char grid
             // join the padded phrase with the salt and take the bytes
-            var concatBytes = Encoding.UTF8.GetBytes(phraseSpaceless + salt); 
+            var concatBytes = Encoding.UTF8.GetBytes(paddedPhrase + salt); 
 
             using (SHA256 sha256 = new SHA256Managed())
             {
